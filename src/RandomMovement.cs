@@ -3,6 +3,10 @@ using UnityEngine.AI;
 
 public partial class RandomMovement : MonoBehaviour
 {
+    private NavMeshAgent agent;
+    public float range;
+    public Transform centrePoint;
+
     private void Start()
     {
         agent = GetComponent<NavMeshAgent>();

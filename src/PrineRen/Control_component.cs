@@ -4,6 +4,8 @@ namespace PrineRen;
 
 public partial class control_component : MonoBehaviour
 {
+    public GameObject Rot, Comp;
+
     private void Start()
     {
     }
@@ -21,6 +23,8 @@ public partial class control_component : MonoBehaviour
 
 public partial class controll_component : MonoBehaviour
 {
+    public GameObject Rot, Comp;
+
     private void Start()
     {
     }

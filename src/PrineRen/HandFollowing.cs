@@ -5,6 +5,10 @@ namespace PrineRen
 {
     partial class HandFollowing : MonoBehaviour
     {
+        public Transform _ZuoShouWeiZhi, _YouShouWeiZhi;
+        private GameObject _player;
+        private FVRViveHand leftHand, rightHand;
+
         private void Start()
         {
             // Runs once; assumes a player body exists with both controllers named as shown under

@@ -1,6 +1,7 @@
 using System.IO;
 using System.Reflection;
 using BepInEx;
+using BepInEx.Logging;
 using HarmonyLib;
 using OtherLoader;
 
@@ -11,6 +12,9 @@ namespace DalbeTia.BT7274;
 [BepInDependency("nrgill28.Sodalite")]
 public partial class BT7274Plugin : BaseUnityPlugin
 {
+    private static readonly string BasePath;
+    internal static new ManualLogSource Logger;
+
     static BT7274Plugin()
     {
         // Resolved once from this assembly's location so the asset loader finds the bundle beside

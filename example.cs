@@ -1,0 +1,37 @@
+// Plays the host: does what the plugin loader, the game and the engine do, and nothing more.
+#:project src
+using DalbeTia.BT7274;
+using FistVR;
+using PrineRen;
+using UnityEngine;
+using UnityEngine.AI;
+
+new GameObject("BepInEx").AddComponent<BT7274Plugin>();
+OtherLoader.OtherLoader.LoadedBundlePaths.ForEach(Console.WriteLine);
+
+// The game: an empty left hand; a turned right hand holding an item.
+var rig = GM.CurrentMovementManager;
+(rig.LeftHand.position, rig.RightHand.rotation) = (new(-1, 1, 0), new(new(0, 90, 0)));
+var held = new GameObject().AddComponent<FVRInteractiveObject>();
+held.transform.position = new(1, 1, 0);
+rig.RightHand.GetComponent<FVRViveHand>().CurrentInteractable = held;
+
+// The bundle's item.
+var item = new GameObject();
+var markers = item.AddComponent<HandFollowing>();
+(markers._ZuoShouWeiZhi, markers._YouShouWeiZhi) = (new GameObject().transform, new GameObject().transform);
+var pitch = item.AddComponent<control_component>();
+(pitch.Rot, pitch.Comp) = (new(), new());
+pitch.Rot.transform.localEulerAngles = new(60, 0, 0);
+var yaw = item.AddComponent<controll_component>();
+(yaw.Rot, yaw.Comp) = (new(), new());
+yaw.Rot.transform.localEulerAngles = new(0, 355, 0);
+item.AddComponent<NavMeshAgent>();
+var wander = item.AddComponent<RandomMovement>();
+(wander.centrePoint, wander.range) = (new GameObject().transform, 5);
+
+for (var frame = 1; frame <= 10; frame++)
+{
+    MonoBehaviour.RunFrame();
+    Console.WriteLine($"{frame}: markers {markers._ZuoShouWeiZhi.position} {markers._YouShouWeiZhi.position} {markers._YouShouWeiZhi.rotation}; pitch part shown {pitch.Comp.activeSelf}; yaw part shown {yaw.Comp.activeSelf}; walker {item.transform.position}");
+}

@@ -1,0 +1,117 @@
+// Stand-in for the Unity engine: objects, components and a frame call; nothing is rendered.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+
+namespace UnityEngine;
+
+public record struct Vector3(float x, float y, float z)
+{
+    public static Vector3 zero => new();
+    public static Vector3 up => new(0, 1, 0);
+    internal float magnitude => MathF.Sqrt(x * x + y * y + z * z);
+    public static Vector3 operator +(Vector3 a, Vector3 b) => new(a.x + b.x, a.y + b.y, a.z + b.z);
+    public static Vector3 operator -(Vector3 a, Vector3 b) => a + b * -1;
+    public static Vector3 operator *(Vector3 a, float d) => new(a.x * d, a.y * d, a.z * d);
+}
+
+public record struct Quaternion(Vector3 eulerAngles);
+
+public record struct Color(float r, float g, float b)
+{
+    public static Color blue => new(0, 0, 1);
+}
+
+public static class Mathf
+{
+    public static float DeltaAngle(float current, float target) => ((target - current) % 360 + 540) % 360 - 180;
+}
+
+public static class Random
+{
+    // Draws points in the cube around the centre until one lies in the ball.
+    public static Vector3 insideUnitSphere => new Vector3(Next(), Next(), Next()) is var point && point.magnitude <= 1 ? point : insideUnitSphere;
+
+    private static float Next() => System.Random.Shared.NextSingle() * 2 - 1;
+}
+
+public static class Debug
+{
+    public static void DrawRay(Vector3 start, Vector3 direction, Color color, float duration)
+    {
+    }
+}
+
+public class GameObject
+{
+    internal static readonly List<GameObject> All = [];
+    internal readonly List<Component> Components = [];
+    public string name;
+    public Transform transform;
+    public bool activeSelf { get; private set; } = true;
+
+    public GameObject(string name = "")
+    {
+        this.name = name;
+        transform = AddComponent<Transform>();
+        All.Add(this);
+    }
+
+    public T AddComponent<T>() where T : Component, new()
+    {
+        var component = new T { gameObject = this };
+        Components.Add(component);
+        component.Send("Awake");
+        return component;
+    }
+
+    public T GetComponent<T>() => Components.OfType<T>().FirstOrDefault();
+
+    public void SetActive(bool value) => activeSelf = value;
+}
+
+public class Component
+{
+    public GameObject gameObject { get; internal set; }
+    public Transform transform => gameObject.transform;
+
+    public T GetComponent<T>() => gameObject.GetComponent<T>();
+
+    public static T FindObjectOfType<T>() => GameObject.All.Select(o => o.GetComponent<T>()).FirstOrDefault(c => c != null);
+
+    internal void Send(string message) =>
+        GetType().GetMethod(message, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)?.Invoke(this, null);
+}
+
+public class MonoBehaviour : Component
+{
+    private bool started;
+
+    // One frame: Start for components of active objects that have not had it, then Update.
+    public static void RunFrame()
+    {
+        var behaviours = GameObject.All.Where(o => o.activeSelf).SelectMany(o => o.Components).OfType<MonoBehaviour>().ToList();
+        foreach (var behaviour in behaviours.Where(b => !b.started))
+        {
+            behaviour.started = true;
+            behaviour.Send("Start");
+        }
+        behaviours.ForEach(b => b.Send("Update"));
+    }
+}
+
+public class Transform : Component
+{
+    public Vector3 position;
+    public Quaternion rotation;
+    public Transform parent;
+
+    public Vector3 localEulerAngles
+    {
+        get => rotation.eulerAngles;
+        set => rotation = new(value);
+    }
+
+    public Transform Find(string name) => GameObject.All.FirstOrDefault(o => o.transform.parent == this && o.name == name)?.transform;
+}
