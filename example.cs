@@ -6,15 +6,14 @@ using PrineRen;
 using UnityEngine;
 using UnityEngine.AI;
 
-new GameObject("BepInEx").AddComponent<BT7274Plugin>();
+new GameObject().AddComponent<BT7274Plugin>();
 OtherLoader.OtherLoader.LoadedBundlePaths.ForEach(Console.WriteLine);
 
 // The game: an empty left hand; a turned right hand holding an item.
-var rig = GM.CurrentMovementManager;
-(rig.LeftHand.position, rig.RightHand.rotation) = (new(-1, 1, 0), new(new(0, 90, 0)));
-var held = new GameObject().AddComponent<FVRInteractiveObject>();
+var (left, right) = (GM.CurrentMovementManager.LeftHand, GM.CurrentMovementManager.RightHand);
+(left.position, right.rotation) = (new(-1, 1, 0), new(new(0, 90, 0)));
+var held = right.GetComponent<FVRViveHand>().CurrentInteractable = new GameObject().AddComponent<FVRInteractiveObject>();
 held.transform.position = new(1, 1, 0);
-rig.RightHand.GetComponent<FVRViveHand>().CurrentInteractable = held;
 
 // The bundle's item.
 var item = new GameObject();
@@ -33,5 +32,5 @@ var wander = item.AddComponent<RandomMovement>();
 for (var frame = 1; frame <= 10; frame++)
 {
     MonoBehaviour.RunFrame();
-    Console.WriteLine($"{frame}: markers {markers._ZuoShouWeiZhi.position} {markers._YouShouWeiZhi.position} {markers._YouShouWeiZhi.rotation}; pitch part shown {pitch.Comp.activeSelf}; yaw part shown {yaw.Comp.activeSelf}; walker {item.transform.position}");
+    Console.WriteLine($"{frame}: markers {markers._ZuoShouWeiZhi.position} {markers._YouShouWeiZhi.position} {markers._YouShouWeiZhi.rotation}; parts shown {pitch.Comp.activeSelf} {yaw.Comp.activeSelf}; walker {item.transform.position}");
 }

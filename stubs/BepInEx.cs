@@ -1,5 +1,4 @@
-// Stand-in for the plugin loader BepInEx: its attributes, the plugin base and a log source that logs nothing.
-using System;
+// Stand-in for the plugin loader: its attributes, plugin base and log source.
 using UnityEngine;
 
 namespace BepInEx

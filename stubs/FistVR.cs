@@ -1,4 +1,4 @@
-// Stand-in for the game: the player's body and hands that it makes, and what a hand holds.
+// Stand-in for the game: the player's body and hands, and what a hand holds.
 using UnityEngine;
 
 namespace FistVR;
@@ -15,20 +15,13 @@ public class FVRViveHand : MonoBehaviour
     public FVRInteractiveObject CurrentInteractable;
 }
 
-public class FVRMovementManager
-{
-    private static readonly Transform Body = new GameObject("Player").AddComponent<FVRPlayerBody>().transform;
-    public Transform LeftHand = Hand("Controller (left)"), RightHand = Hand("Controller (right)");
-
-    private static Transform Hand(string name)
-    {
-        var hand = new GameObject(name).AddComponent<FVRViveHand>().transform;
-        hand.parent = Body;
-        return hand;
-    }
-}
+public record FVRMovementManager(Transform LeftHand, Transform RightHand);
 
 public static class GM
 {
-    public static FVRMovementManager CurrentMovementManager { get; } = new();
+    public static FVRMovementManager CurrentMovementManager { get; } = new(Hand("Controller (left)"), Hand("Controller (right)"));
+
+    static GM() => new GameObject().AddComponent<FVRPlayerBody>();
+
+    private static Transform Hand(string name) => new GameObject(name).AddComponent<FVRViveHand>().transform;
 }

@@ -1,4 +1,4 @@
-// Stands in for the call of the plugin loader's Harmony fork that Lib.Harmony lacks; Lib.Harmony does the patching.
+// Stand-in for a call of the loader's Harmony fork; Lib.Harmony patches.
 using System.Reflection;
 
 namespace HarmonyLib;

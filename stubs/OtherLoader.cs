@@ -1,8 +1,4 @@
-// Stand-in for the asset-loader mod OtherLoader: finds and records the bundles it is given, loads no assets.
-using System;
-using System.Collections.Generic;
-using System.IO;
-
+// Stand-in for the asset-loader mod: finds and records bundles, loads nothing.
 namespace OtherLoader;
 
 public static class OtherLoader
@@ -11,11 +7,11 @@ public static class OtherLoader
 
     public static void RegisterDirectLoad(string folderPath, string guid, string dependancies, string loadFirst, string loadAny, string loadLast)
     {
-        foreach (var bundle in $"{loadFirst},{loadAny},{loadLast}".Split(',', StringSplitOptions.RemoveEmptyEntries | StringSplitOptions.TrimEntries))
+        foreach (var bundle in $"{loadFirst},{loadAny},{loadLast}".Split(',', StringSplitOptions.RemoveEmptyEntries))
         {
             var path = Path.Combine(folderPath, bundle);
             if (!File.Exists(path))
-                throw new FileNotFoundException($"{guid}: bundle {bundle} not found", path);
+                throw new FileNotFoundException($"{guid}: no bundle {bundle}", path);
             LoadedBundlePaths.Add(path);
         }
     }

@@ -1,6 +1,4 @@
-// Stand-in for the engine's navigation: the walkable surface is the ground plane y = 0.
-using System;
-
+// Stand-in for the engine's navigation: the walkable surface is the plane y = 0.
 namespace UnityEngine.AI;
 
 public record struct NavMeshHit(Vector3 position);
@@ -12,7 +10,7 @@ public static class NavMesh
     public static bool SamplePosition(Vector3 sourcePosition, out NavMeshHit hit, float maxDistance, int areaMask)
     {
         hit = new(sourcePosition with { y = 0 });
-        return Math.Abs(sourcePosition.y) <= maxDistance;
+        return MathF.Abs(sourcePosition.y) <= maxDistance;
     }
 }
 
@@ -22,13 +20,11 @@ public class NavMeshAgent : MonoBehaviour
     private Vector3? destination;
     public float stoppingDistance;
 
-    public float remainingDistance => destination is { } target ? (target - transform.position).magnitude : 0;
+    private Vector3 Offset => (destination ?? transform.position) - transform.position;
+    public float remainingDistance => Offset.magnitude;
 
     public void SetDestination(Vector3 target) => destination = target;
 
-    private void Update()
-    {
-        if (destination is { } target)
-            transform.position = remainingDistance <= Step ? target : transform.position + (target - transform.position) * (Step / remainingDistance);
-    }
+    // A step toward the destination each frame.
+    private void Update() => transform.position += Offset * MathF.Min(1, Step / remainingDistance);
 }

@@ -1,7 +1,4 @@
-// Stand-in for the Unity engine: objects, components and a frame call; nothing is rendered.
-using System;
-using System.Collections.Generic;
-using System.Linq;
+// Stand-in for the Unity engine: objects, components and frames; nothing is drawn.
 using System.Reflection;
 
 namespace UnityEngine;
@@ -18,9 +15,9 @@ public record struct Vector3(float x, float y, float z)
 
 public record struct Quaternion(Vector3 eulerAngles);
 
-public record struct Color(float r, float g, float b)
+public struct Color
 {
-    public static Color blue => new(0, 0, 1);
+    public static Color blue => new();
 }
 
 public static class Mathf
@@ -30,7 +27,6 @@ public static class Mathf
 
 public static class Random
 {
-    // Draws points in the cube around the centre until one lies in the ball.
     public static Vector3 insideUnitSphere => new Vector3(Next(), Next(), Next()) is var point && point.magnitude <= 1 ? point : insideUnitSphere;
 
     private static float Next() => System.Random.Shared.NextSingle() * 2 - 1;
@@ -53,8 +49,7 @@ public class GameObject
 
     public GameObject(string name = "")
     {
-        this.name = name;
-        transform = AddComponent<Transform>();
+        (this.name, transform) = (name, AddComponent<Transform>());
         All.Add(this);
     }
 
@@ -80,15 +75,14 @@ public class Component
 
     public static T FindObjectOfType<T>() => GameObject.All.Select(o => o.GetComponent<T>()).FirstOrDefault(c => c != null);
 
-    internal void Send(string message) =>
-        GetType().GetMethod(message, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)?.Invoke(this, null);
+    internal void Send(string message) => GetType().GetMethod(message, BindingFlags.Instance | BindingFlags.NonPublic)?.Invoke(this, null);
 }
 
 public class MonoBehaviour : Component
 {
     private bool started;
 
-    // One frame: Start for components of active objects that have not had it, then Update.
+    // A frame: Start where it has not run, then Update, on components of active objects.
     public static void RunFrame()
     {
         var behaviours = GameObject.All.Where(o => o.activeSelf).SelectMany(o => o.Components).OfType<MonoBehaviour>().ToList();
@@ -105,13 +99,9 @@ public class Transform : Component
 {
     public Vector3 position;
     public Quaternion rotation;
-    public Transform parent;
 
-    public Vector3 localEulerAngles
-    {
-        get => rotation.eulerAngles;
-        set => rotation = new(value);
-    }
+    public Vector3 localEulerAngles { get => rotation.eulerAngles; set => rotation = new(value); }
 
-    public Transform Find(string name) => GameObject.All.FirstOrDefault(o => o.transform.parent == this && o.name == name)?.transform;
+    // Finds by name in the whole scene.
+    public Transform Find(string name) => GameObject.All.FirstOrDefault(o => o.name == name)?.transform;
 }
