@@ -1,4 +1,4 @@
-// Plays the host: does what the plugin loader, the game and the engine do, and nothing more.
+// Plays the host's part only: the loader's, the game's and the engine's.
 #:project src
 using DalbeTia.BT7274;
 using FistVR;

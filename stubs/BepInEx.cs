@@ -1,4 +1,4 @@
-// Stand-in for the plugin loader: its attributes, plugin base and log source.
+// Stand-in for the plugin loader.
 using UnityEngine;
 
 namespace BepInEx

@@ -1,4 +1,4 @@
-// Stand-in for the game: the player's body and hands, and what a hand holds.
+// Stand-in for the game: the player's rig.
 using UnityEngine;
 
 namespace FistVR;

@@ -1,4 +1,4 @@
-// Stand-in for a call of the loader's Harmony fork; Lib.Harmony patches.
+// Stand-in for a call of the loader's Harmony fork.
 using System.Reflection;
 
 namespace HarmonyLib;

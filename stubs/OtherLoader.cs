@@ -1,4 +1,4 @@
-// Stand-in for the asset-loader mod: finds and records bundles, loads nothing.
+// Stand-in for the asset loader: it records bundles, loads none.
 namespace OtherLoader;
 
 public static class OtherLoader

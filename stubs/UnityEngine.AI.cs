@@ -1,4 +1,4 @@
-// Stand-in for the engine's navigation: the walkable surface is the plane y = 0.
+// Stand-in for navigation: the ground is the plane y = 0.
 namespace UnityEngine.AI;
 
 public record struct NavMeshHit(Vector3 position);
@@ -25,6 +25,5 @@ public class NavMeshAgent : MonoBehaviour
 
     public void SetDestination(Vector3 target) => destination = target;
 
-    // A step toward the destination each frame.
     private void Update() => transform.position += Offset * MathF.Min(1, Step / remainingDistance);
 }

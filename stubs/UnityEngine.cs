@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine: objects, components and frames; nothing is drawn.
+// Stand-in for the Unity engine; nothing is drawn.
 using System.Reflection;
 
 namespace UnityEngine;
@@ -73,7 +73,7 @@ public class Component
 
     public T GetComponent<T>() => gameObject.GetComponent<T>();
 
-    public static T FindObjectOfType<T>() => GameObject.All.Select(o => o.GetComponent<T>()).FirstOrDefault(c => c != null);
+    public static T FindObjectOfType<T>() => GameObject.All.SelectMany(o => o.Components).OfType<T>().FirstOrDefault();
 
     internal void Send(string message) => GetType().GetMethod(message, BindingFlags.Instance | BindingFlags.NonPublic)?.Invoke(this, null);
 }
@@ -82,16 +82,16 @@ public class MonoBehaviour : Component
 {
     private bool started;
 
-    // A frame: Start where it has not run, then Update, on components of active objects.
+    // A frame: Start once, then Update, on each component of an active object.
     public static void RunFrame()
     {
-        var behaviours = GameObject.All.Where(o => o.activeSelf).SelectMany(o => o.Components).OfType<MonoBehaviour>().ToList();
-        foreach (var behaviour in behaviours.Where(b => !b.started))
+        foreach (var behaviour in GameObject.All.Where(o => o.activeSelf).SelectMany(o => o.Components).OfType<MonoBehaviour>())
         {
+            if (!behaviour.started)
+                behaviour.Send("Start");
             behaviour.started = true;
-            behaviour.Send("Start");
+            behaviour.Send("Update");
         }
-        behaviours.ForEach(b => b.Send("Update"));
     }
 }
 

@@ -16,18 +16,19 @@ public class JobTests
     }
 
     [Theory]
-    [InlineData(false, 44, 0, true)]
-    [InlineData(false, 350, 0, false)]
-    [InlineData(true, 0, 355, true)]
-    [InlineData(true, 0, 11, false)]
-    public void PartShowsWhilePivotIsNearlyLevel(bool yaw, float x, float y, bool shown)
+    [InlineData(350, 11, false)]
+    [InlineData(44, 355, true)]
+    [InlineData(45, 340, false)]
+    public void PartsShowOnlyWhilePivotIsNearlyLevel(float x, float y, bool shown)
     {
-        dynamic component = yaw ? new GameObject().AddComponent<controll_component>() : new GameObject().AddComponent<control_component>();
-        (component.Rot, component.Comp) = (new GameObject(), new GameObject());
-        component.Rot.transform.localEulerAngles = new Vector3(x, y, 0);
-        component.Comp.SetActive(!shown);
+        var item = new GameObject();
+        var (pitch, yaw) = (item.AddComponent<control_component>(), item.AddComponent<controll_component>());
+        (pitch.Rot, pitch.Comp, yaw.Comp) = (yaw.Rot = new(), new(), new());
+        pitch.Rot.transform.localEulerAngles = new(x, y, 0);
+        pitch.Comp.SetActive(!shown);
+        yaw.Comp.SetActive(!shown);
         MonoBehaviour.RunFrame();
-        Assert.Equal(shown, component.Comp.activeSelf);
+        Assert.Equal((shown, shown), (pitch.Comp.activeSelf, yaw.Comp.activeSelf));
     }
 
     [Fact]
