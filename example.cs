@@ -18,13 +18,10 @@ held.transform.position = new(1, 1, 0);
 // The bundle's item.
 var item = new GameObject();
 var markers = item.AddComponent<HandFollowing>();
-(markers._ZuoShouWeiZhi, markers._YouShouWeiZhi) = (new GameObject().transform, new GameObject().transform);
-var pitch = item.AddComponent<control_component>();
-(pitch.Rot, pitch.Comp) = (new(), new());
-pitch.Rot.transform.localEulerAngles = new(60, 0, 0);
-var yaw = item.AddComponent<controll_component>();
-(yaw.Rot, yaw.Comp) = (new(), new());
-yaw.Rot.transform.localEulerAngles = new(0, 355, 0);
+var (leftMarker, rightMarker) = (markers._ZuoShouWeiZhi, markers._YouShouWeiZhi) = (new GameObject().transform, new GameObject().transform);
+var (pitch, yaw) = (item.AddComponent<control_component>(), item.AddComponent<controll_component>());
+(pitch.Rot, pitch.Comp, yaw.Comp) = (yaw.Rot = new(), new(), new());
+pitch.Rot.transform.localEulerAngles = new(60, 355, 0);
 item.AddComponent<NavMeshAgent>();
 var wander = item.AddComponent<RandomMovement>();
 (wander.centrePoint, wander.range) = (new GameObject().transform, 5);
@@ -32,5 +29,5 @@ var wander = item.AddComponent<RandomMovement>();
 for (var frame = 1; frame <= 10; frame++)
 {
     MonoBehaviour.RunFrame();
-    Console.WriteLine($"{frame}: markers {markers._ZuoShouWeiZhi.position} {markers._YouShouWeiZhi.position} {markers._YouShouWeiZhi.rotation}; parts shown {pitch.Comp.activeSelf} {yaw.Comp.activeSelf}; walker {item.transform.position}");
+    Console.WriteLine($"{frame}: markers {leftMarker.position} {rightMarker.position} {rightMarker.rotation}; parts shown {pitch.Comp.activeSelf} {yaw.Comp.activeSelf}; walker {item.transform.position}");
 }

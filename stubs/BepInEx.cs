@@ -3,19 +3,9 @@ using UnityEngine;
 
 namespace BepInEx
 {
-    public class BepInPlugin : Attribute
-    {
-        public BepInPlugin(string GUID, string Name, string Version)
-        {
-        }
-    }
+    public class BepInPlugin(string GUID, string Name, string Version) : Attribute;
 
-    public class BepInDependency : Attribute
-    {
-        public BepInDependency(string DependencyGUID)
-        {
-        }
-    }
+    public class BepInDependency(string DependencyGUID) : Attribute;
 
     public class BaseUnityPlugin : MonoBehaviour
     {

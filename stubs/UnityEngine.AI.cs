@@ -7,11 +7,8 @@ public static class NavMesh
 {
     public const int AllAreas = -1;
 
-    public static bool SamplePosition(Vector3 sourcePosition, out NavMeshHit hit, float maxDistance, int areaMask)
-    {
-        hit = new(sourcePosition with { y = 0 });
-        return MathF.Abs(sourcePosition.y) <= maxDistance;
-    }
+    public static bool SamplePosition(Vector3 sourcePosition, out NavMeshHit hit, float maxDistance, int areaMask) =>
+        MathF.Abs((hit = new(sourcePosition with { y = 0 })).position.y - sourcePosition.y) <= maxDistance;
 }
 
 public class NavMeshAgent : MonoBehaviour
@@ -20,7 +17,7 @@ public class NavMeshAgent : MonoBehaviour
     private Vector3? destination;
     public float stoppingDistance;
 
-    private Vector3 Offset => (destination ?? transform.position) - transform.position;
+    private Vector3 Offset => (destination ?? transform.position) + transform.position * -1;
     public float remainingDistance => Offset.magnitude;
 
     public void SetDestination(Vector3 target) => destination = target;
