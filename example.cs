@@ -9,7 +9,7 @@ using UnityEngine.AI;
 new GameObject().AddComponent<BT7274Plugin>();
 OtherLoader.OtherLoader.LoadedBundlePaths.ForEach(Console.WriteLine);
 
-// The game: an empty left hand; a turned right hand holding an item.
+// The game: a turned right hand holds an item.
 var (left, right) = (GM.CurrentMovementManager.LeftHand, GM.CurrentMovementManager.RightHand);
 (left.position, right.rotation) = (new(-1, 1, 0), new(new(0, 90, 0)));
 var held = right.GetComponent<FVRViveHand>().CurrentInteractable = new GameObject().AddComponent<FVRInteractiveObject>();

@@ -81,7 +81,6 @@ public class MonoBehaviour : Component
 {
     private bool started;
 
-    // A frame: Start once, then Update, on each component of an active object.
     public static void RunFrame()
     {
         foreach (var behaviour in GameObject.All.Where(o => o.activeSelf).SelectMany(o => o.Components).OfType<MonoBehaviour>())

@@ -41,12 +41,14 @@ public class JobTests
         var markers = new GameObject().AddComponent<HandFollowing>();
         var (leftMarker, rightMarker) = (markers._ZuoShouWeiZhi, markers._YouShouWeiZhi) = (new GameObject().transform, new GameObject().transform);
         MonoBehaviour.RunFrame();
-        Assert.Equal((left.position, left.rotation, held.transform.position, right.rotation), (leftMarker.position, leftMarker.rotation, rightMarker.position, rightMarker.rotation));
-        var pose = held.PoseOverride_Touch = new GameObject().transform;
-        pose.position = new(7, 8, 9);
+        Assert.Equal((Pose(left), held.transform.position, right.rotation), (Pose(leftMarker), rightMarker.position, rightMarker.rotation));
+        // Any Transform can be the grip pose: here the left hand's.
+        held.PoseOverride_Touch = left;
         MonoBehaviour.RunFrame();
-        Assert.Equal((pose.position, pose.rotation), (rightMarker.position, rightMarker.rotation));
+        Assert.Equal(Pose(left), Pose(rightMarker));
     }
+
+    private static (Vector3, Quaternion) Pose(Transform transform) => (transform.position, transform.rotation);
 
     [Fact]
     public void WalkerWandersOnTheGroundWithinRange()
