@@ -1,4 +1,4 @@
-// Plays the host's part only: the loader's, the game's and the engine's.
+// Plays the host: the loader, the game and the engine.
 #:project src
 using DalbeTia.BT7274;
 using FistVR;
@@ -10,7 +10,7 @@ new GameObject().AddComponent<BT7274Plugin>();
 OtherLoader.OtherLoader.LoadedBundlePaths.ForEach(Console.WriteLine);
 
 // The game: a turned right hand holds an item.
-var (left, right) = (GM.CurrentMovementManager.LeftHand, GM.CurrentMovementManager.RightHand);
+var (left, right) = GM.CurrentMovementManager;
 (left.position, right.rotation) = (new(-1, 1, 0), new(new(0, 90, 0)));
 var held = right.GetComponent<FVRViveHand>().CurrentInteractable = new GameObject().AddComponent<FVRInteractiveObject>();
 held.transform.position = new(1, 1, 0);

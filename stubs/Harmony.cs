@@ -7,11 +7,6 @@ public static class HarmonyExtensions
 {
     extension(Harmony)
     {
-        public static Harmony CreateAndPatchAll(Assembly assembly, string harmonyInstanceId)
-        {
-            var harmony = new Harmony(harmonyInstanceId);
-            harmony.PatchAll(assembly);
-            return harmony;
-        }
+        public static void CreateAndPatchAll(Assembly assembly, string harmonyInstanceId) => new Harmony(harmonyInstanceId).PatchAll(assembly);
     }
 }

@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine; nothing is drawn.
+// Stand-in for the Unity engine.
 using System.Reflection;
 
 namespace UnityEngine;

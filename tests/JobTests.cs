@@ -5,7 +5,7 @@ using UnityEngine;
 using UnityEngine.AI;
 using Xunit;
 
-// One class, as the tests share the stand-in engine's world.
+// One class: its tests share the engine's world.
 public class JobTests
 {
     [Fact]
@@ -19,7 +19,7 @@ public class JobTests
     [InlineData(350, 11, false)]
     [InlineData(44, 355, true)]
     [InlineData(45, 340, false)]
-    public void PartsShowOnlyWhilePivotIsNearlyLevel(float x, float y, bool shown)
+    public void PartsShowWhilePivotIsNearlyLevel(float x, float y, bool shown)
     {
         var item = new GameObject();
         var (pitch, yaw) = (item.AddComponent<control_component>(), item.AddComponent<controll_component>());
@@ -34,24 +34,22 @@ public class JobTests
     [Fact]
     public void MarkersFollowHandsOrWhatTheyHold()
     {
-        var (left, right) = (GM.CurrentMovementManager.LeftHand, GM.CurrentMovementManager.RightHand);
+        var (left, right) = GM.CurrentMovementManager;
         (left.position, left.rotation, right.rotation) = (new(1, 2, 3), new(new(0, 0, 30)), new(new(0, 90, 0)));
         var held = right.GetComponent<FVRViveHand>().CurrentInteractable = new GameObject().AddComponent<FVRInteractiveObject>();
         held.transform.position = new(4, 5, 6);
         var markers = new GameObject().AddComponent<HandFollowing>();
         var (leftMarker, rightMarker) = (markers._ZuoShouWeiZhi, markers._YouShouWeiZhi) = (new GameObject().transform, new GameObject().transform);
         MonoBehaviour.RunFrame();
-        Assert.Equal((Pose(left), held.transform.position, right.rotation), (Pose(leftMarker), rightMarker.position, rightMarker.rotation));
-        // Any Transform can be the grip pose: here the left hand's.
+        Assert.Equal((left.position, left.rotation, held.transform.position, right.rotation), (leftMarker.position, leftMarker.rotation, rightMarker.position, rightMarker.rotation));
+        // The left hand's Transform serves as the grip pose.
         held.PoseOverride_Touch = left;
         MonoBehaviour.RunFrame();
-        Assert.Equal(Pose(left), Pose(rightMarker));
+        Assert.Equal((left.position, left.rotation), (rightMarker.position, rightMarker.rotation));
     }
 
-    private static (Vector3, Quaternion) Pose(Transform transform) => (transform.position, transform.rotation);
-
     [Fact]
-    public void WalkerWandersOnTheGroundWithinRange()
+    public void WalkerWandersWithinRange()
     {
         var walker = new GameObject();
         walker.AddComponent<NavMeshAgent>();
