@@ -42,7 +42,7 @@ public class JobTests
         var (leftMarker, rightMarker) = (markers._ZuoShouWeiZhi, markers._YouShouWeiZhi) = (new GameObject().transform, new GameObject().transform);
         MonoBehaviour.RunFrame();
         Assert.Equal((left.position, left.rotation, held.transform.position, right.rotation), (leftMarker.position, leftMarker.rotation, rightMarker.position, rightMarker.rotation));
-        // The left hand's Transform serves as the grip pose.
+        // The left hand serves as the grip pose.
         held.PoseOverride_Touch = left;
         MonoBehaviour.RunFrame();
         Assert.Equal((left.position, left.rotation), (rightMarker.position, rightMarker.rotation));
