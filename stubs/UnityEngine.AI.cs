@@ -7,8 +7,11 @@ public static class NavMesh
 {
     public const int AllAreas = -1;
 
-    public static bool SamplePosition(Vector3 sourcePosition, out NavMeshHit hit, float maxDistance, int areaMask) =>
-        MathF.Abs((hit = new(sourcePosition with { y = 0 })).position.y - sourcePosition.y) <= maxDistance;
+    public static bool SamplePosition(Vector3 sourcePosition, out NavMeshHit hit, float maxDistance, int areaMask)
+    {
+        hit = new(sourcePosition with { y = 0 });
+        return MathF.Abs(sourcePosition.y) <= maxDistance;
+    }
 }
 
 public class NavMeshAgent : MonoBehaviour
