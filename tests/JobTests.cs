@@ -16,8 +16,8 @@ public class JobTests
     }
 
     [Theory]
-    [InlineData(350, 11, false)]
-    [InlineData(44, 355, true)]
+    [InlineData(50, 11, false)]
+    [InlineData(355, 355, true)]
     [InlineData(45, 340, false)]
     public void PartsShowWhilePivotIsNearlyLevel(float x, float y, bool shown)
     {

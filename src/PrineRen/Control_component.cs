@@ -12,9 +12,8 @@ public partial class control_component : MonoBehaviour
 
     private void Update()
     {
-        // Euler x reads 0 to 360, so any tilt past 45 degrees, including wrapped values near 360,
-        // hides the part.
-        if (Rot.transform.localEulerAngles.x >= 45.0f)
+        // DeltaAngle maps 355 to -5, so only a tilt past 45 degrees hides the part.
+        if (Mathf.DeltaAngle(0f, Rot.transform.localEulerAngles.x) >= 45.0f)
             Comp.SetActive(false);
         else
             Comp.SetActive(true);
