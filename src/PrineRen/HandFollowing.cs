@@ -1,56 +1,56 @@
 using FistVR;
 using UnityEngine;
 
-namespace PrineRen
+namespace PrineRen;
+
+partial class HandFollowing : MonoBehaviour
 {
-    partial class HandFollowing : MonoBehaviour
+    public Transform _ZuoShouWeiZhi, _YouShouWeiZhi;
+    private GameObject _player;
+    private FVRViveHand leftHand, rightHand;
+
+    private void Start()
     {
-        public Transform _ZuoShouWeiZhi, _YouShouWeiZhi;
-        private GameObject _player;
-        private FVRViveHand leftHand, rightHand;
+        // Runs once; assumes a player body exists with both controllers named as shown under
+        // it.
+        _player = FindObjectOfType<FVRPlayerBody>().gameObject;
+        leftHand = _player.transform.Find("Controller (left)").GetComponent<FVRViveHand>();
+        rightHand = _player.transform.Find("Controller (right)").GetComponent<FVRViveHand>();
+    }
 
-        private void Start()
-        {
-            // Runs once; assumes a player body exists with both controllers named as shown under
-            // it.
-            _player = FindObjectOfType<FVRPlayerBody>().gameObject;
-            leftHand = _player.transform.Find("Controller (left)").GetComponent<FVRViveHand>();
-            rightHand = _player.transform.Find("Controller (right)").GetComponent<FVRViveHand>();
-        }
-        
-        private void Update()
-        {
-            HandFollow();
-        }
+    private void Update()
+    {
+        HandFollow();
+    }
 
-        private void HandFollow()
+    private void HandFollow()
+    {
+        if (leftHand.CurrentInteractable != null)
         {
-            if (leftHand.CurrentInteractable != null)
+            // A pose override gives the item's own grip transform, so the marker follows how
+            // the item is held.
+            if (leftHand.CurrentInteractable.GetComponent<FVRInteractiveObject>().PoseOverride_Touch != null)
             {
-                // A pose override gives the item's own grip transform, so the marker follows how
-                // the item is held.
-                if (leftHand.CurrentInteractable.GetComponent<FVRInteractiveObject>().PoseOverride_Touch != null)
-                {
-                    _ZuoShouWeiZhi.position = leftHand.CurrentInteractable.GetComponent<FVRInteractiveObject>().PoseOverride_Touch.position;
-                    _ZuoShouWeiZhi.rotation = leftHand.CurrentInteractable.GetComponent<FVRInteractiveObject>().PoseOverride_Touch.rotation;
-                }
-                else
-                {
-                    _ZuoShouWeiZhi.position = leftHand.CurrentInteractable.gameObject.transform.position;
-                    // Without an override, position follows the held object while rotation still
-                    // comes from the hand.
-                    _ZuoShouWeiZhi.rotation = GM.CurrentMovementManager.LeftHand.rotation;
-                }
+                _ZuoShouWeiZhi.position = leftHand.CurrentInteractable.GetComponent<FVRInteractiveObject>().PoseOverride_Touch.position;
+                _ZuoShouWeiZhi.rotation = leftHand.CurrentInteractable.GetComponent<FVRInteractiveObject>().PoseOverride_Touch.rotation;
             }
             else
             {
-                // With nothing held, the marker follows the tracked left hand directly.
-                _ZuoShouWeiZhi.position = GM.CurrentMovementManager.LeftHand.position; 
+                _ZuoShouWeiZhi.position = leftHand.CurrentInteractable.gameObject.transform.position;
+                // Without an override, position follows the held object while rotation still
+                // comes from the hand.
                 _ZuoShouWeiZhi.rotation = GM.CurrentMovementManager.LeftHand.rotation;
             }
-            
-// Mirrors the left-hand branch for the right hand.
-if (rightHand.CurrentInteractable != null)
+        }
+        else
+        {
+            // With nothing held, the marker follows the tracked left hand directly.
+            _ZuoShouWeiZhi.position = GM.CurrentMovementManager.LeftHand.position;
+            _ZuoShouWeiZhi.rotation = GM.CurrentMovementManager.LeftHand.rotation;
+        }
+
+        // Mirrors the left-hand branch for the right hand.
+        if (rightHand.CurrentInteractable != null)
         {
             if (rightHand.CurrentInteractable.GetComponent<FVRInteractiveObject>().PoseOverride_Touch != null)
             {
@@ -69,7 +69,6 @@ if (rightHand.CurrentInteractable != null)
         {
             _YouShouWeiZhi.position = GM.CurrentMovementManager.RightHand.position;
             _YouShouWeiZhi.rotation = GM.CurrentMovementManager.RightHand.rotation;
-        }
         }
     }
 }
