@@ -34,7 +34,7 @@ public partial class controll_component : MonoBehaviour
         float yaw = Mathf.DeltaAngle(0f, Rot.transform.localEulerAngles.y);
         if (yaw > 10 || yaw < -10)
         {
-            Comp.SetActive(false);   
+            Comp.SetActive(false);
             return;
         }
         Comp.SetActive(true);
