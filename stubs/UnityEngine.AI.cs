@@ -20,7 +20,7 @@ public class NavMeshAgent : MonoBehaviour
     private Vector3? destination;
     public float stoppingDistance;
 
-    private Vector3 Offset => (destination ?? transform.position) + transform.position * -1;
+    private Vector3 Offset => (destination ?? transform.position) - transform.position;
     public float remainingDistance => Offset.magnitude;
 
     public void SetDestination(Vector3 target) => destination = target;
