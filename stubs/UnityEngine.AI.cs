@@ -25,5 +25,9 @@ public class NavMeshAgent : MonoBehaviour
 
     public void SetDestination(Vector3 target) => destination = target;
 
-    private void Update() => transform.position += Offset * MathF.Min(1, Step / remainingDistance);
+    private void Update()
+    {
+        var offset = Offset;
+        transform.position += offset * MathF.Min(1, Step / offset.magnitude);
+    }
 }
